@@ -17,6 +17,7 @@ public static class Player {
 	public static MainMenuScriptNew LoadMainMenu () {
 		var env = new GameObject ("MainEnv");
 		env.AddComponent<GoogleMobileAdsDemoScript> ();
+		env.AddComponent<SoomlaIAPScript> ();
 		Resources.prefabs["MainEnv"] = env;
 		GameObject.scene.Clear ();
 		new GameObject ("buttonclick").AddComponent<AudioSource> ();

@@ -84,4 +84,8 @@ public class SoomlaIAPScript : MonoBehaviour, IStoreAssets {
 		// No categories are defined, so the goods are left ungrouped.
 		return new VirtualCategory[]{};
 	}
+
+	void Start () {
+		SoomlaStore.Initialize (this);
+	}
 }

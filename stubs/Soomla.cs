@@ -1,4 +1,4 @@
-// Plain stand-in for the Soomla store (a billing service): catalogue types only; nothing is bought here.
+// Plain stand-in for the Soomla store (a billing service): it lists the catalogue it is given; nothing is bought here.
 using System;
 
 namespace Soomla.Store {
@@ -51,4 +51,15 @@ namespace Soomla.Store {
 	}
 
 	public class VirtualCategory {}
+
+	public static class SoomlaStore {
+		public static void Initialize (IStoreAssets assets) {
+			foreach (var good in assets.GetGoods ())
+				Console.WriteLine ("Store offers " + good.Name + " " + good.Purchase);
+			foreach (var pack in assets.GetCurrencyPacks ()) {
+				var currency = Array.Find (assets.GetCurrencies (), c => c.ItemId == pack.CurrencyItemId);
+				Console.WriteLine ("Store offers " + pack.Name + " of " + pack.Amount + " " + currency.Name + " " + pack.Purchase);
+			}
+		}
+	}
 }

@@ -34,6 +34,11 @@ public class MainMenuTests {
 	}
 
 	[Fact]
+	public void StoreListsTheCatalogue () {
+		Assert.Contains ("Store offers Unlock All Cars (com.example.stuntracer.unlockall, 2.99)\nStore offers 10 Pack of 10 Coins (com.game.pack10, 0.99)", output.ToString ());
+	}
+
+	[Fact]
 	public void Play () {
 		Click ("PlayButtonClicked", "Play sound buttonclick\nLoad level ModeSelection");
 	}
