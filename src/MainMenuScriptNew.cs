@@ -10,7 +10,7 @@ public class MainMenuScriptNew : MonoBehaviour {
 
 	void Awake()
 	{
-		GameObject BaseAdmob = Instantiate (Resources.Load ("MainEnv")) as GameObject;
+		Instantiate (Resources.Load ("MainEnv"));
 	}
 
 	// Use this for initialization
